@@ -28,9 +28,9 @@ namespace Tests
             _form.Dispose();
         }
 
-        private T control<T>(string name)
+        private T control<T>(string name, MainForm form = null)
         {
-            return (T)typeof(MainForm).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(_form);
+            return (T)typeof(MainForm).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form ?? _form);
         }
 
         private bool extractEnabled
@@ -159,12 +159,12 @@ namespace Tests
             using (MainForm form = new MainForm())
             {
                 form.Show();
-                ToolStripMenuItem fileMenu = (ToolStripMenuItem)typeof(MainForm).GetField("fileMenu", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                ToolStripMenuItem fileMenu = control<ToolStripMenuItem>("fileMenu", form);
                 Assert.Equal("first.bgl", fileMenu.DropDownItems["mru1"].Text);
 
                 fileMenu.DropDownItems["mru2"].PerformClick();
 
-                Assert.Equal(second, ((TextBox)form.Controls.Find("txtInputBgl", true).Single()).Text);
+                Assert.Equal(second, control<TextBox>("txtInputBgl", form).Text);
             }
             cfg = ConfigurationManager.OpenExeConfiguration(Application.ExecutablePath);
             Assert.Equal(new[] { second, first }, new[] { "mru1", "mru2" }.Select(k => cfg.AppSettings.Settings[k].Value));
