@@ -49,6 +49,15 @@ namespace CvxExtractorGui
         #endregion Constructor Region
 
         #region Event Handlers
+        protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
+        {
+            // Ctrl+X cuts the text selected in a text box; elsewhere it stays the Exit shortcut.
+            if (keyData == (Keys.Control | Keys.X) && ActiveControl is TextBoxBase box && box.SelectionLength > 0)
+                return false;
+
+            return base.ProcessCmdKey(ref msg, keyData);
+        }
+
         private void exitMenuItem_Click(object sender, EventArgs e)
 		{
 			Close();
@@ -695,9 +704,10 @@ namespace CvxExtractorGui
             // Saves the output options before the run.
             updateMRUList(null);
 
-            FileInfo inputInfo = new FileInfo(this.txtInputBgl.Text);
+            // Several files are joined by semicolons; the first one names the output.
+            FileInfo inputInfo = new FileInfo(this.txtInputBgl.Text.Split(';')[0]);
             CvxExtractor extractor = new CvxExtractor();
-            int retVal = extractor.Process(outputType, inputInfo.FullName, this.txtOutputPath.Text.Trim(), _filter, _nwCorner, _seCorner, _blnSeparator, _createEsriSubFolder, _delegateOutputStatus);
+            int retVal = extractor.Process(outputType, this.txtInputBgl.Text, this.txtOutputPath.Text.Trim(), _filter, _nwCorner, _seCorner, _blnSeparator, _createEsriSubFolder, _delegateOutputStatus);
 
             // Process returns 0 on success. ESRI output is a set of shape files, so the folder is
             // reported; other formats report a single file path.

@@ -138,6 +138,15 @@ namespace Tests
         [Fact]
         public void ExitClosesTheWindow()
         {
+            // Ctrl+X with text selected in a text box is Cut, not Exit.
+            TextBox output = control<TextBox>("txtOutputPath");
+            output.Text = "out";
+            output.SelectAll();
+            _form.ActiveControl = output;
+            typeof(Control).GetMethod("ProcessCmdKey", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(output, new object[] { Message.Create(output.Handle, 0x100, (IntPtr)Keys.X, IntPtr.Zero), Keys.Control | Keys.X });
+            Assert.False(_form.IsDisposed);
+
             control<ToolStripMenuItem>("exitMenuItem").PerformClick();
 
             Assert.True(_form.IsDisposed);
