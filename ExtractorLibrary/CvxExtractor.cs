@@ -9,7 +9,6 @@ using ExtractorLibrary.Enumerations;
 using NetTopologySuite.Features;
 using NetTopologySuite.Geometries;
 using NetTopologySuite.IO.Esri;
-using PGBglUtils;
 using Coordinates = PGBglUtils.Coordinates;
 using PGFSBgl;
 
@@ -180,7 +179,7 @@ namespace ExtractorLibrary
                 {
                     Coordinate[] points = e.Indices.Select(p => new Coordinate(e.Longitudes[p], e.Latitudes[p])).ToArray();
                     Geometry geometry = polygons ? (Geometry)factory.CreatePolygon(points) : factory.CreateLineString(points);
-                    return (IFeature)new Feature(geometry, new AttributesTable() { { "KIND", e.Code } });
+                    return new Feature(geometry, new AttributesTable() { { "KIND", e.Code } });
                 });
 
                 string shpPath = Path.Combine(OutputFolder, string.Format("{0}_{1}.shp", baseName, KindCodes[kind.Key]));
